@@ -1,0 +1,46 @@
+using UnityEngine;
+using Xunit;
+using static InputBroker;
+
+public class InputBrokerTests
+{
+    InputBroker broker = new InputBroker();
+
+    void Frame() {
+        Time.frameCount++;
+        broker.Update();
+    }
+
+    [Fact]
+    public void Press() {
+        Frame();
+        SetButtonDown("Press");
+        Assert.True(GetButton("Press"));
+        Assert.True(GetButtonDown("Press"));
+    }
+
+    [Fact]
+    public void Release() {
+        SetButtonDown("Release");
+        Frame();
+        SetButtonUp("Release");
+        Assert.True(GetButtonUp("Release"));
+        Assert.False(GetButton("Release"));
+    }
+
+    [Fact]
+    public void UnmarkedButtonReadsDevice() {
+        Input.buttons.Add("Device");
+        Assert.True(GetButton("Device"));
+    }
+
+    [Fact]
+    public void TwiceDownNeedsTwoReleases() {
+        SetButtonDown("Twice");
+        SetButtonDown("Twice");
+        SetButtonUp("Twice");
+        Assert.True(GetButton("Twice"));
+        SetButtonUp("Twice");
+        Assert.False(GetButton("Twice"));
+    }
+}
