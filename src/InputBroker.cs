@@ -11,9 +11,7 @@ public class InputBroker : MonoBehaviour
     
     static void Clean()
     {
-        // Marks set on frame 10 survive frames 10 and 11 and are cleared at frame 12, so queries
-        // in either frame still see them.
-        if (lastFrame > 0 && Time.frameCount > lastFrame+1) {
+        if (lastFrame > 0 && Time.frameCount > lastFrame) {
             upButtons.Clear();
             downButtons.Clear();
             lastFrame = -1;

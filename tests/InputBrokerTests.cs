@@ -43,4 +43,16 @@ public class InputBrokerTests
         SetButtonUp("Twice");
         Assert.False(GetButton("Twice"));
     }
+
+    [Fact]
+    public void MarksLastOneFrame() {
+        Frame();
+        SetButtonDown("Tap");
+        Frame();
+        Assert.False(GetButtonDown("Tap"));
+        Assert.True(GetButton("Tap"));
+        SetButtonUp("Tap");
+        Frame();
+        Assert.False(GetButtonUp("Tap"));
+    }
 }
