@@ -47,6 +47,7 @@ public class InputBroker : MonoBehaviour
     }
     
     public static void SetButtonDown(string s) {
+        Clean();
         lastFrame = Time.frameCount;
 
         downButtons.Add(s);
@@ -54,6 +55,7 @@ public class InputBroker : MonoBehaviour
     }
     
     public static void SetButtonUp(string s) {
+        Clean();
         lastFrame = Time.frameCount;
         
         // Removes one entry only; each SetButtonDown adds one, so a button marked down twice stays

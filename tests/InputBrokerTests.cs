@@ -13,7 +13,6 @@ public class InputBrokerTests
 
     [Fact]
     public void Press() {
-        Frame();
         SetButtonDown("Press");
         Assert.True(GetButton("Press"));
         Assert.True(GetButtonDown("Press"));
@@ -52,7 +51,8 @@ public class InputBrokerTests
         Assert.False(GetButtonDown("Tap"));
         Assert.True(GetButton("Tap"));
         SetButtonUp("Tap");
-        Frame();
+        Time.frameCount++;
+        SetButtonDown("Tap");
         Assert.False(GetButtonUp("Tap"));
     }
 }
